@@ -1,0 +1,15 @@
+using UnityEngine;
+
+/// <summary>
+/// Loads the main menu scene by name.
+/// </summary>
+public class returnMain : MonoBehaviour {
+	public returnMain(){
+		
+	}
+	
+	public void goToMain () {
+		Application.LoadLevel ("lvl_launch");
+	}
+	
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+/// <summary>
+/// Applies its texture once at start.
+/// </summary>
+public class touchBlocks : MonoBehaviour {
+	public Texture2D mySkinColor;
+	public touchBlocks(){
+		
+	}
+	public void Start () {
+		renderer.material.mainTexture = mySkinColor;
+	}
+}
