@@ -84,7 +84,7 @@ public class Level {
 		game = system.AddComponent<gameControl> ();
 		game.maxLvlTime = 0;
 		game.maxSpawn = 3;
-		game.penaltyPoints = 300;
+		game.penaltyPoints = 200;
 		game.putMyLevel = myLevel;
 		game.camhits = mainCamera;
 		game.arrayPicker = system;
