@@ -40,8 +40,7 @@ namespace UnityEngine {
 	}
 
 	public static class Random {
-		static System.Random rng = new System.Random ();
-		public static int seed { set { rng = new System.Random (value); } }
+		static readonly System.Random rng = new System.Random ();
 
 		public static int Range (int min, int max) { return rng.Next (min, max); }
 		public static float Range (float min, float max) { return min + (max - min) * rng.Next (0x1000001) / 0x1000000; }
