@@ -55,7 +55,7 @@ namespace UnityEngine {
 		internal bool asset;
 		internal List<Component> components = new List<Component> ();
 		public Transform transform;
-		public bool activeSelf = true;
+		public bool activeSelf { get; private set; } = true;
 
 		public GameObject (string name) {
 			this.name = name;

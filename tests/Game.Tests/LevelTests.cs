@@ -171,20 +171,21 @@ public class LevelTests {
 		Right (l);
 		Assert.Equal ("lvl1", PlayerPrefs.GetString ("openlvl1", null));
 		Assert.Equal (500, PlayerPrefs.GetInt ("lvl1"));
+		l.Tap (Orb (l, true));
 		Host.Run (22f);
 		Assert.True (l.endScreen.activeSelf);
 		Assert.False (l.gameUI.activeSelf);
 		Assert.Equal (102, PlayerPrefs.GetInt ("GrandTotal"));
-		Assert.Equal (3, PlayerPrefs.GetInt ("BonusTot"));
+		Assert.Equal (4, PlayerPrefs.GetInt ("BonusTot"));
 		Assert.Equal (9, PlayerPrefs.GetInt ("LifeRight"));
-		Assert.Equal (1000, PlayerPrefs.GetInt ("lvl1"));
+		Assert.Equal (4500, PlayerPrefs.GetInt ("lvl1"));
 		Assert.Equal ("pass", l.endScreen.GetComponent<Image> ().sprite.name);
-		Assert.Equal ("1000 / 800", l.endScreen.GetComponentInChildren<scoreEnd> ().GetComponent<Text> ().text);
-		Assert.Equal ("Most Points: 1000", l.endScreen.GetComponentInChildren<showHighEnd> ().GetComponent<Text> ().text);
+		Assert.Equal ("4500 / 800", l.endScreen.GetComponentInChildren<scoreEnd> ().GetComponent<Text> ().text);
+		Assert.Equal ("Most Points: 4500", l.endScreen.GetComponentInChildren<showHighEnd> ().GetComponent<Text> ().text);
 		Assert.True (l.endScreen.GetComponentInChildren<Button> ().interactable);
 		Assert.Contains ("applause", Played (l.system));
 		l.Tap (l.blocks[0]);
-		Assert.Equal (1000, l.game.gamePOINTS);
+		Assert.Equal (4500, l.game.gamePOINTS);
 	}
 
 	[Fact]
