@@ -11,8 +11,9 @@ namespace UnityEngine {
 		internal static List<KeyValuePair<Object, double>> destroys = new List<KeyValuePair<Object, double>> ();
 		static List<Routine> routines = new List<Routine> ();
 		static Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo> ();
-		/// <summary>Scaled seconds since the scene began, and the number of frames run.</summary>
+		/// <summary>Scaled seconds since the scene began.</summary>
 		internal static double now;
+		/// <summary>Frames run since the scene began.</summary>
 		static int frame;
 
 		class Routine {
