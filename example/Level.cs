@@ -116,6 +116,7 @@ public class Level {
 		game.geoPopPartical = Host.Prefab ("geoPop");
 		game.geoPrefab = Tappable (Host.Prefab ("geo"), geo, new Vector3 (4, 2, 0));
 		game.geoPrefab.AddComponent<geoBonusPosition> ();
+		game.geoPrefab.AddComponent<destroySelf> ().myTextureOn = geo;
 		game.twoRing = Hidden ("TwoRing", null);
 		game.timesTwoLIT = new GameObject ("TimesTwoLit");
 		game.grabCubePic = new GameObject ("GrabCubePic");

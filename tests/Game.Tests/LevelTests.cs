@@ -149,9 +149,12 @@ public class LevelTests {
 		l.game.geoSpawn = l.game.currentTimeI - 1;
 		Host.Run (1.05f);
 		var geo = GameObject.Find ("geo(Clone)");
+		Assert.False (l.pauseButton.GetComponent<Button> ().interactable);
 		l.Tap (geo);
 		l.Tap (geo);
 		Host.Frame (dt);
+		Assert.Null (GameObject.Find ("geo(Clone)"));
+		Assert.True (l.pauseButton.GetComponent<Button> ().interactable);
 		Assert.Equal (1, PlayerPrefs.GetInt ("geo1"));
 		Assert.Equal (1, l.game.geoCount);
 		Assert.True (l.game.grabIsoPic.activeSelf);
