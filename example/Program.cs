@@ -7,7 +7,7 @@ var lvl = new Level ();
 int points = 0, after = 30;
 while (after > 0) {
 	var orb = GameObject.Find ("bonusRed(Clone)") ?? GameObject.Find ("bonusGreen(Clone)");
-	var geo = PlayerPrefs.HasKey ("geo1") ? null : GameObject.Find ("geo(Clone)");
+	var geo = GameObject.Find ("geo(Clone)");
 	var shape = lvl.picker.pullBox;
 	if (orb != null || geo != null) lvl.Tap (orb ?? geo);
 	else if (shape != null && shape.activeSelf && lvl.game.spawnTime > 0.4f) lvl.Tap (lvl.BlockFor (lvl.picker.justSpawnTexts));
