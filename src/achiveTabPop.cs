@@ -6,6 +6,7 @@ public class achiveTabPop : MonoBehaviour {
 	// manages the 'you unlocked a new achievment!' tab
 
 	public GameObject achiveTab; //turn on/ off the tab
+	int tabRuns; // runs of showAchTab started, so only the newest one hides the tab
 
 	/// <summary>
 	/// Starts hidden; it appears only when an unlock happens during this scene.
@@ -107,15 +108,16 @@ public class achiveTabPop : MonoBehaviour {
 
 
 	/// <summary>
-	/// A string-based StartCoroutine lets several unlocks start overlapping runs; the earliest one
-	/// to end hides the tab while later ones are still waiting.
+	/// Several unlocks can start overlapping runs; only the newest one hides the tab, so every
+	/// notice stays up its full time.
 	/// </summary>
 	IEnumerator showAchTab (){ 						//turn off after 60 seconds
+		  int myRun = ++tabRuns;
 		  achiveTab.SetActive(true);
 		  // WaitForSeconds follows Time.timeScale, so while the game is paused the wait barely
 		  // moves forward.
 		  yield return new WaitForSeconds(60f); //wait for alerted achievment animation to finish
-		  achiveTab.SetActive(false);
+		  if (myRun == tabRuns) achiveTab.SetActive(false);
 	}
 
 }

@@ -375,7 +375,7 @@ public class gameControl : MonoBehaviour {
         
         
         // player failed to turn off chosen block
-        if (selectedText != spawnedText && Input.GetMouseButtonUp(0) && selectedText != redBonus && selectedText != greenBouns && selectedText != camhits.GetComponent<cameraRayHit>().black && selectedText != geoTexture )
+        if (selectedText != spawnedText && Input.GetMouseButtonUp(0) && selectedText != redBonus && selectedText != greenBouns && selectedText != camhits.GetComponent<cameraRayHit>().black && selectedText != geoTexture && selectedText != orangeBonus )
         {
             // play card sound
             if (PlayerPrefs.GetInt("effectsON") == 0 && countingcheck.GetComponent<countDown>().countFinished && currentTimeI > maxLvlTime)
@@ -508,6 +508,7 @@ public class gameControl : MonoBehaviour {
             // create the burst and sound
             Instantiate(geoPopPartical,geoBonusPosition,Quaternion.identity);
             camhits.GetComponent<cameraRayHit>().turnBlack();
+            letPause = true;
         }
 
         // check the pref for geo0 in the level
@@ -597,6 +598,8 @@ public class gameControl : MonoBehaviour {
             bonusCubeSnatched = true;
             // count the bonus cubes picked up over the whole level
             bonusCount++;
+            // move the pick away
+            camhits.GetComponent<cameraRayHit>().turnBlack();
         }
 
         // show or hide the grab cube logo

@@ -84,11 +84,21 @@ public class LevelTests {
 	}
 
 	[Fact]
-	public void WrongTapCostsThePenaltyBreaksTheStreakAndPointsStayAboveZero () {
+	public void WrongTapCostsThePenaltyBreaksTheStreakAndPointsStayAboveZeroButAnOrangeCubeDoesNot () {
 		var l = Begin (new Level ());
 		Wrong (l);
 		Assert.Equal (0, l.game.gamePOINTS);
 		for (int i = 0; i < 11; i++) Right (l);
+		var orange = new GameObject ("orangeBonus");
+		orange.transform.position = new Vector3 (-4, 2, 0);
+		orange.AddComponent<Renderer> ();
+		orange.AddComponent<BoxCollider> ();
+		orange.AddComponent<touchBlocks> ().mySkinColor = l.game.orangeBonus;
+		l.Tap (orange);
+		Host.Frame (dt);
+		Assert.Equal (6700, l.game.gamePOINTS);
+		Assert.Equal (11, l.game.yesRight);
+		Assert.Equal (1, l.game.bonusCount);
 		Wrong (l);
 		Assert.Equal (6700 - 200, l.game.gamePOINTS);
 		Assert.Equal (0, l.game.yesRight);
