@@ -200,7 +200,8 @@ public class Level {
 		return g;
 	}
 
-	static GameObject Tappable (GameObject g, Texture2D texture, Vector3 position) {
+	/// <summary>Places the object and makes it a tappable block carrying the texture.</summary>
+	public static GameObject Tappable (GameObject g, Texture2D texture, Vector3 position) {
 		g.transform.position = position;
 		g.AddComponent<Renderer> ();
 		g.AddComponent<BoxCollider> ();

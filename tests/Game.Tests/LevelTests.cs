@@ -89,12 +89,7 @@ public class LevelTests {
 		Wrong (l);
 		Assert.Equal (0, l.game.gamePOINTS);
 		for (int i = 0; i < 11; i++) Right (l);
-		var orange = new GameObject ("orangeBonus");
-		orange.transform.position = new Vector3 (-4, 2, 0);
-		orange.AddComponent<Renderer> ();
-		orange.AddComponent<BoxCollider> ();
-		orange.AddComponent<touchBlocks> ().mySkinColor = l.game.orangeBonus;
-		l.Tap (orange);
+		l.Tap (Level.Tappable (new GameObject ("orangeBonus"), l.game.orangeBonus, new Vector3 (-4, 2, 0)));
 		Host.Frame (dt);
 		Assert.Equal (6700, l.game.gamePOINTS);
 		Assert.Equal (11, l.game.yesRight);
