@@ -126,7 +126,7 @@ public class gameControl : MonoBehaviour {
     /// <summary>
     /// Makes the bonus orb spawn only once per level.
     /// </summary>
-    bool pound = false;
+    bool hasCastBonus = false;
 
     // total right checker
     public int totRight;
@@ -613,14 +613,14 @@ public class gameControl : MonoBehaviour {
         }
 
         // check for the random time to hit, always use whole numbers, pick the color and spawn the right one, play sound
-        if (currentTimeI == spawnRand && pullTimer.GetComponent<countDown>().countFinished && pound == false)
+        if (currentTimeI == spawnRand && pullTimer.GetComponent<countDown>().countFinished && hasCastBonus == false)
         {
             randomSpawnPick();
             //tell the sys to spawn the orb
             Instantiate(bonusOne);
             // set the mo sound so we dont play sound repeatedly
             bonusSpawnSound();
-            pound = true;
+            hasCastBonus = true;
             letPause = false;
         }
 
