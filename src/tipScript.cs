@@ -8,7 +8,6 @@ using UnityEngine.UI;
 public class tipScript : MonoBehaviour {
 	public Text tipText;
 	public string currentTip;
-	int pickTipInt;
 	public int whatTip;
 
 	void Start () {
@@ -25,8 +24,7 @@ public class tipScript : MonoBehaviour {
 	IEnumerator runTip () {
 		yield return new WaitForSeconds (8);
 		// The upper bound is exclusive, giving 0 to 12, so the default tip never appears.
-		pickTipInt = UnityEngine.Random.Range (0, 13);
-		whatTip = pickTipInt;
+		whatTip = UnityEngine.Random.Range (0, 13);
 		switchTips ();
 		// Each run starts the next one, keeping the cycle going while the object is active.
 		restartTip();
