@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class killKeysButton : MonoBehaviour {
 
-	public killKeysButton (){
-		
-	}
-
 	/// <summary>
 	/// Wiping every saved key also clears "tut" and the level unlocks; settingsUp is set afterward
 	/// so the settings panel reopens on reload.

@@ -10,10 +10,6 @@ public class retryLevel : MonoBehaviour
 		public GameObject putMyLvl;
 
 
-		public retryLevel ()
-		{
-		}
-		
 		public void pushRetry ()
 		{
 

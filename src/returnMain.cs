@@ -4,10 +4,6 @@ using UnityEngine;
 /// Loads the main menu scene by name.
 /// </summary>
 public class returnMain : MonoBehaviour {
-	public returnMain(){
-		
-	}
-	
 	public void goToMain () {
 		Application.LoadLevel ("lvl_launch");
 	}

@@ -6,10 +6,6 @@ using UnityEngine;
 public class startUpLevel : MonoBehaviour {
 	public string putLevel;
 
-	public startUpLevel(){
-
-	}
-
 	public void openNewLevel () {
 		if(PlayerPrefs.HasKey("tut"))
 		{

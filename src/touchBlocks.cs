@@ -5,9 +5,6 @@ using UnityEngine;
 /// </summary>
 public class touchBlocks : MonoBehaviour {
 	public Texture2D mySkinColor;
-	public touchBlocks(){
-		
-	}
 	public void Start () {
 		renderer.material.mainTexture = mySkinColor;
 	}
