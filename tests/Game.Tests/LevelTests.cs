@@ -6,7 +6,7 @@ using Xunit;
 // The engine stand-in is one static scene, so tests run one at a time.
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
 
-/// <summary>Jobs J7 to J13, in the level that the example builds.</summary>
+/// <summary>Countdown, play, bonuses, level end, in-game display and pause, in the level that the example builds.</summary>
 public class LevelTests {
 	const float dt = 1 / 60f;
 

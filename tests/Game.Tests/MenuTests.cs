@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs J1 to J6 and J14 to J17, on small scenes made as their scenes hold them.</summary>
+/// <summary>Intro, goals, menu, settings, level select, tutorial, achievements, music, tips and effects, on small scenes made as their scenes hold them.</summary>
 public class MenuTests {
 	const float dt = 1 / 60f;
 
